@@ -1,0 +1,8 @@
+namespace Interactive.Application.Formatters {
+    /// <summary>
+    /// Serializes an object to an XML string.
+    /// </summary>
+    public interface IXmlFormatter {
+        string Serialize(object data);
+    }
+}

@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using System.Linq;
+using Norteza.Persistence;
+using Norteza.Persistence.Model;
+
+namespace geo.Application {
+	public class CountryService {
+		readonly CountryRepository _countryRepository = new CountryRepository ();
+
+		#region Country view
+
+		public CountryListViewModel GetCountryListViewModel (string initial)
+		{
+			// ToList runs the query here, so the view model holds a fixed list, and the XML
+			// formatter only accepts an IList<Country>.
+			var countryList = _countryRepository.AllBy(initial).ToList();
+
+			CountryListViewModel model;
+			
+			model = new CountryListViewModel() {
+				Countries =  countryList
+			};
+			
+			return model;
+		}
+		#endregion
+	}
+
+	public class CountryListViewModel {
+		public IList<Country> Countries { get; set; }
+	}
+}
