@@ -1,8 +1,8 @@
 namespace Interactive.Application
 {
     using Interactive.Models.View;
-    using Norteza.Persistence;
-    using Norteza.Persistence.Model;
+    using Mwa.Persistence;
+    using Mwa.Persistence.Model;
     using System.Collections.Generic;
     using System.Linq;
 

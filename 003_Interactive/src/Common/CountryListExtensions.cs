@@ -1,6 +1,6 @@
 namespace Interactive.Common
 {
-    using Norteza.Persistence.Model;
+    using Mwa.Persistence.Model;
     using System.Linq;
 
     /// <summary>

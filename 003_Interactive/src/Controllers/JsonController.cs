@@ -2,7 +2,7 @@ namespace Interactive.Controllers
 {
     using Interactive.Application;
     using Interactive.Application.Formatters;
-    using Norteza.Portobello.Mvc;
+    using Mwa.Portobello.Mvc;
     using System.Text;
     using System.Web.Mvc;
 

@@ -1,6 +1,6 @@
 namespace Geo.Application {
     using System.Collections.Generic;
-    using Norteza.Persistence.Model;
+    using Mwa.Persistence.Model;
 
     /// <summary>
     /// The list is what the XML path serializes; the JSON paths return the whole object, so the

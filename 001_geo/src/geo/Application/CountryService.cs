@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
-using Norteza.Persistence;
-using Norteza.Persistence.Model;
+using Mwa.Persistence;
+using Mwa.Persistence.Model;
 
 namespace geo.Application {
 	public class CountryService {

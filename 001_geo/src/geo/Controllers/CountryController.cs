@@ -1,8 +1,8 @@
 using System.Text;
 using System.Web.Mvc;
 using geo.Application;
-using geo.Application.Formatters;
-using Norteza.Portobello.Mvc;
+using Interactive.Application.Formatters;
+using Mwa.Portobello.Mvc;
 
 namespace geo.Controllers {
 	public class CountryController : Controller {
@@ -26,7 +26,9 @@ namespace geo.Controllers {
 			return new JsonResult { MaxJsonLength = int.MaxValue, Data = viewModel, ContentEncoding = Encoding.UTF8, JsonRequestBehavior = JsonRequestBehavior.AllowGet };
 		}
 
-
+		/// <summary>
+		/// Same data as All, but for cross-site script callers, with no XML option.
+		/// </summary>
 		public JsonpResult AllP ([Bind (Prefix = "q")] string initial = "")
 		{
 			var viewModel = _countryService.GetCountryListViewModel (initial);

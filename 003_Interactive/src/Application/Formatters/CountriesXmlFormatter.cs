@@ -1,6 +1,6 @@
 namespace Interactive.Application.Formatters
 {
-    using Norteza.Persistence.Model;
+    using Mwa.Persistence.Model;
     using System.Collections.Generic;
     using System.Text;
 

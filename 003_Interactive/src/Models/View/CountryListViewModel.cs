@@ -1,6 +1,6 @@
 namespace Interactive.Models.View
 {
-    using Norteza.Persistence.Model;
+    using Mwa.Persistence.Model;
     using System.Collections.Generic;
 
     /// <summary>

@@ -2,7 +2,7 @@ namespace Interactive.Application.Formatters {
     using System.Collections.Generic;
     using System.Security;
     using System.Text;
-    using Norteza.Persistence.Model;
+    using Mwa.Persistence.Model;
 
     public class CountriesXmlFormatter : IXmlFormatter {
         public string Serialize(object data) {

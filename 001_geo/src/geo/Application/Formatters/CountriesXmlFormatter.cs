@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Text;
-using Norteza.Persistence.Model;
+using Mwa.Persistence.Model;
 
 namespace geo.Application.Formatters {
 	public class CountriesXmlFormatter : IXmlFormatter {

@@ -1,0 +1,1 @@
+<%@ Application Inherits="geo.MvcApplication" Language="C#" %>
