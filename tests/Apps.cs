@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using System.Net;
+using System.Text.Json;
 
 namespace Backend.Tests;
 
@@ -46,6 +47,11 @@ public sealed class Apps : IDisposable
         Assert.Equal(HttpStatusCode.OK, response.StatusCode);
         return await response.Content.ReadAsStringAsync();
     }
+
+    /// <summary>The names in a {"Countries":[...]} answer.</summary>
+    public static string[] Names(string json) =>
+        JsonDocument.Parse(json).RootElement.GetProperty("Countries").EnumerateArray()
+            .Select(c => c.GetProperty("CountryName").GetString()!).ToArray();
 
     public void Dispose()
     {

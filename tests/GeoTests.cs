@@ -1,4 +1,3 @@
-using System.Text.Json;
 using System.Xml.Linq;
 
 namespace Backend.Tests;
@@ -8,24 +7,20 @@ public class GeoTests(Apps apps)
 {
     const int Port = 8081;
 
-    static string[] Names(string json) =>
-        JsonDocument.Parse(json).RootElement.GetProperty("Countries").EnumerateArray()
-            .Select(c => c.GetProperty("CountryName").GetString()!).ToArray();
-
     [Fact]
     public async Task AllGivesTheCountriesOfAnInitialInEitherCase()
     {
-        var lower = Names(await apps.Text(Port, "/Country/All?q=f"));
+        var lower = Apps.Names(await apps.Text(Port, "/Country/All?q=f"));
         Assert.Equal(["Fiji", "Finland", "France"], lower);
-        Assert.Equal(lower, Names(await apps.Text(Port, "/Country/All?q=F")));
+        Assert.Equal(lower, Apps.Names(await apps.Text(Port, "/Country/All?q=F")));
     }
 
     [Fact]
     public async Task AllWithNoOrAnEmptyInitialGivesEveryCountry()
     {
-        var all = Names(await apps.Text(Port, "/Country/All"));
+        var all = Apps.Names(await apps.Text(Port, "/Country/All"));
         Assert.Equal(54, all.Length);
-        Assert.Equal(all, Names(await apps.Text(Port, "/Country/All?q=")));
+        Assert.Equal(all, Apps.Names(await apps.Text(Port, "/Country/All?q=")));
     }
 
     [Fact]
@@ -46,6 +41,6 @@ public class GeoTests(Apps apps)
         var script = await response.Content.ReadAsStringAsync();
         Assert.StartsWith("show(", script);
         Assert.EndsWith(")", script);
-        Assert.Equal(["Fiji", "Finland", "France"], Names(script[5..^1]));
+        Assert.Equal(["Fiji", "Finland", "France"], Apps.Names(script[5..^1]));
     }
 }

@@ -1,0 +1,1 @@
+<%@ Application Inherits="Interactive.Ch14Application" Language="C#" %>
