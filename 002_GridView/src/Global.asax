@@ -1,0 +1,1 @@
+<%@ Application Inherits="GridView.MvcApplication" Language="C#" %>
