@@ -1,0 +1,1 @@
+<%@ Application Inherits="Multi.MvcApplication" Language="C#" %>
