@@ -2,6 +2,7 @@ namespace Interactive.Application.Formatters
 {
     using Mwa.Persistence.Model;
     using System.Collections.Generic;
+    using System.Security;
     using System.Text;
 
     /// <summary>
@@ -25,10 +26,10 @@ namespace Interactive.Application.Formatters
             foreach (var country in countries)
             {
                 sb.AppendFormat("<country>");
-                // Values are inserted as they stand, with no XML escaping.
-                sb.AppendFormat("<name>{0}</name>", country.CountryName);
-                sb.AppendFormat("<capital>{0}</capital>", country.Capital);
-                sb.AppendFormat("<continent>{0}</continent>", country.Continent);
+                // Values are escaped so that markup characters in them do not break the XML.
+                sb.AppendFormat("<name>{0}</name>", SecurityElement.Escape(country.CountryName));
+                sb.AppendFormat("<capital>{0}</capital>", SecurityElement.Escape(country.Capital));
+                sb.AppendFormat("<continent>{0}</continent>", SecurityElement.Escape(country.Continent));
                 sb.AppendFormat("</country>");
             }
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Security;
 using System.Text;
 using Mwa.Persistence.Model;
 
@@ -24,9 +25,9 @@ namespace geo.Application.Formatters {
 				// Country elements are written without line breaks. Only the declaration and the
 				// root tags end their lines.
 				sb.AppendFormat("<country>");
-				sb.AppendFormat("<name>{0}</name>", country.CountryName);
-				sb.AppendFormat("<capital>{0}</capital>", country.Capital);
-				sb.AppendFormat("<continent>{0}</continent>", country.Continent);
+				sb.AppendFormat("<name>{0}</name>", SecurityElement.Escape (country.CountryName));
+				sb.AppendFormat("<capital>{0}</capital>", SecurityElement.Escape (country.Capital));
+				sb.AppendFormat("<continent>{0}</continent>", SecurityElement.Escape (country.Continent));
 				sb.AppendFormat("</country>");
 			}
 
