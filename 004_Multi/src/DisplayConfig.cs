@@ -12,7 +12,7 @@ namespace Multi
         public static void RegisterDisplayModes(IList<IDisplayMode> displayModes)
         {
             // Default display mode
-            DefaultDisplayMode mobileMode = new DefaultDisplayMode("")
+            DefaultDisplayMode defaultMode = new DefaultDisplayMode("")
             {
                 ContextCondition = (context => context.Request.IsDesktop())
             };
@@ -29,7 +29,7 @@ namespace Multi
             // Display modes are tried in list order and the default mode always matches, so
             // smartphone must come first or it is never chosen.
             displayModes.Add(smartphoneMode);
-            displayModes.Add(mobileMode);
+            displayModes.Add(defaultMode);
         }
     }
 }
