@@ -28,12 +28,10 @@ namespace Interactive.Application
             List<Country> countries = _countryRepository.AllBy(initial).ToList();
             // An empty result still gives a view model whose Countries is an empty list, never
             // null.
-            var countryListViewModel = new CountryListViewModel()
+            return new CountryListViewModel()
             {
                 Countries = countries
             };
-
-            return countryListViewModel;
         }
         #endregion
     }

@@ -26,10 +26,8 @@ namespace Interactive.Controllers
 
             if (formatXml)
             {
-                // Format as xml
-                var countriesxml = new CountriesXmlFormatter().Serialize(countries.Countries);
-                // The XML goes out as text/xml content, not through JsonResult.
-                return Content(countriesxml, "text/xml");
+                // Format as xml. The XML goes out as text/xml content, not through JsonResult.
+                return Content(new CountriesXmlFormatter().Serialize(countries.Countries), "text/xml");
             }
 
             // Implicitly turn the result into a JSON string.

@@ -14,7 +14,7 @@ namespace Multi.Application
                     "advertised_device_os"
                 });
             // DateOfRequest is the date of the device data, not of this request.
-            DeviceInfoViewModel deviceInfoviewModel = new DeviceInfoViewModel()
+            return new DeviceInfoViewModel()
             {
                 DeviceId = wurflInfo.Id,
                 DateOfRequest = wurflInfo.WurflLastUpdate.ToString(),
@@ -22,8 +22,6 @@ namespace Multi.Application
                 Errors = wurflInfo.Errors,
                 Source = wurflInfo.ResponseOrigin
             };
-
-            return deviceInfoviewModel;
         }
         #endregion
     }

@@ -15,13 +15,9 @@ namespace geo.Application {
 			// formatter only accepts an IList<Country>.
 			var countryList = _countryRepository.AllBy(initial).ToList();
 
-			CountryListViewModel model;
-			
-			model = new CountryListViewModel() {
-				Countries =  countryList
+			return new CountryListViewModel() {
+				Countries = countryList
 			};
-			
-			return model;
 		}
 		#endregion
 	}
