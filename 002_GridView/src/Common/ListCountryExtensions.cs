@@ -22,12 +22,12 @@ namespace GridView.Common
         /// </summary>
         public static IList<Country> StartingWith(this IList<Country> query, IList<string> initials, int startIndex, int endIndex)
         {
-            var tmp = new List<Country>();
+            var countries = new List<Country>();
             for (var j = startIndex; j <= endIndex; j++)
             {
-                tmp.AddRange(query.Where(c => c.CountryName.StartsWith(initials[j])).ToList());
+                countries.AddRange(query.Where(c => c.CountryName.StartsWith(initials[j])).ToList());
             }
-            return tmp;
+            return countries;
         }
     }
 }

@@ -22,19 +22,19 @@ namespace Interactive.Controllers
         /// </summary>
         public ActionResult Countries([Bind(Prefix = "q")]string initial = "", [Bind(Prefix = "x")]bool formatXml = false)
         {
-            var countries = _countryService.GetCountryListViewModel(initial);
+            var viewModel = _countryService.GetCountryListViewModel(initial);
 
             if (formatXml)
             {
                 // Format as xml. The XML goes out as text/xml content, not through JsonResult.
-                return Content(new CountriesXmlFormatter().Serialize(countries.Countries), "text/xml");
+                return Content(new CountriesXmlFormatter().Serialize(viewModel.Countries), "text/xml");
             }
 
             // Implicitly turn the result into a JSON string.
             return new JsonResult
             {
                 MaxJsonLength = int.MaxValue,
-                Data = countries,
+                Data = viewModel,
                 ContentEncoding = Encoding.UTF8,
                 JsonRequestBehavior = JsonRequestBehavior.AllowGet
             };
@@ -47,13 +47,13 @@ namespace Interactive.Controllers
         /// <returns></returns>
         public JsonpResult CountriesP([Bind(Prefix = "q")]string initial = "")
         {
-            var countries = _countryService.GetCountryListViewModel(initial);
+            var viewModel = _countryService.GetCountryListViewModel(initial);
 
             // Implicitly turn the result into a JSON string.
             return new JsonpResult()
             {
                 MaxJsonLength = int.MaxValue,
-                Data = countries,
+                Data = viewModel,
                 ContentEncoding = Encoding.UTF8,
                 JsonRequestBehavior = JsonRequestBehavior.AllowGet
             };

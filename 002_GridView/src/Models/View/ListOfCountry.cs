@@ -6,14 +6,14 @@ namespace GridView.Models.View
 {
     public class PagedCountryListViewModel : ViewModelBase
     {
-        private PagedList<Country> _pagedCountry;
+        private PagedList<Country> _countriesInPage;
         /// <summary>
         /// Holds one page of countries plus the paging totals the pager reads.
         /// </summary>
         public PagedList<Country> CountriesInPage
         {
-            get { return _pagedCountry; }
-            set { _pagedCountry = value; }
+            get { return _countriesInPage; }
+            set { _countriesInPage = value; }
         }
     }
 
@@ -27,11 +27,11 @@ namespace GridView.Models.View
             Countries = new List<Country>();
         }
 
-        private IList<Country> _country;
+        private IList<Country> _countries;
         public IList<Country> Countries
         {
-            get { return _country; }
-            set { _country = value; }
+            get { return _countries; }
+            set { _countries = value; }
         }
     }
 }
